@@ -48,6 +48,10 @@ public class PluginTest : MonoBehaviour {
 		StartCoroutine(Login());
 	}
 
+	public void Pay360 () {
+		StartCoroutine(Pay());
+	}
+
 	IEnumerator Init()
 	{
 		initText = "busy"; 
