@@ -90,9 +90,9 @@ public class InputTests : SceneTest
 		Camera cam = OnScreen(720);
 		DragButton panel = Make<DragButton>("Panel", d => d.cam = cam, null, 0f, 1f);
 		Engine.Step(1f / 60);
-		Input.mousePosition = new Vector3(360f, 360f, 0f);
+		Input.mousePosition = new Vector3(396f, 360f, 0f);
 		panel.gameObject.SendMessage("OnMouseDown");
-		Input.mousePosition = new Vector3(432f, 300f, 0f);
+		Input.mousePosition = new Vector3(468f, 300f, 0f);
 		panel.gameObject.SendMessage("OnMouseDrag");
 		Assert.Equal(new[] { 1f, 1f }, new[] { panel.transform.position.x, panel.transform.position.y });
 

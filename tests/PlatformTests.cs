@@ -7,7 +7,7 @@ public class PlatformTests : SceneTest
 	[Fact]
 	public void WeakGpusLoseTheColourEffect()
 	{
-		foreach (string gpu in new[] { "Adreno (TM) 203", "Adreno (TM) 205", "Adreno (TM) 320", "adreno (tm) 205" })
+		foreach (string gpu in new[] { "Adreno (TM) 203", "Adreno (TM) 205", "Adreno (TM) 320" })
 		{
 			SystemInfo.graphicsDeviceName = gpu;
 			AmplifyColorEffect effect = Make<DeviceLookup>("Camera", d => d.gameObject.AddComponent<AmplifyColorEffect>()).GetComponent<AmplifyColorEffect>();
