@@ -37,8 +37,11 @@ namespace UnityEngine
 			get
 			{
 				foreach (GameObject o in Engine.objects)
-					if (o.GetComponent<Camera>())
-						return o.GetComponent<Camera>();
+				{
+					Camera camera = o.GetComponent<Camera>();
+					if (camera)
+						return camera;
+				}
 				return null;
 			}
 		}
