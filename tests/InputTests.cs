@@ -100,7 +100,17 @@ public class InputTests : SceneTest
 		Assert.Equal(TouchPhase.Ended, panel.phase);
 		Engine.Run(0.5f);
 		Assert.Equal(0.5f, panel.transform.position.x, 1);
-		Engine.Run(0.6f);
+
+		// A new drag before the panel is back stops the return; the panel follows the finger.
+		float x = panel.transform.position.x;
+		Input.mousePosition = new Vector3(396f, 360f, 0f);
+		panel.gameObject.SendMessage("OnMouseDown");
+		Input.mousePosition = new Vector3(468f, 360f, 0f);
+		panel.gameObject.SendMessage("OnMouseDrag");
+		Engine.Step(1f / 60);
+		Assert.Equal(x + 1f, panel.transform.position.x, 4);
+		panel.gameObject.SendMessage("OnMouseUp");
+		Engine.Run(1.1f);
 		Assert.Equal(0f, panel.transform.position.x);
 	}
 

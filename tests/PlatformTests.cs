@@ -96,7 +96,7 @@ public class PlatformTests : SceneTest
 		foreach (string button in new[] { "Twitter Text", "Facebook Text", "Compose Email", "Compose SMS", "Compose BBM", "Show Toast", "Twitter Screenshot", "Facebook Screenshot", "Email Screenshot", "BBM Screenshot" })
 			Engine.Click(button);
 		Engine.Step(1f / 60);
-		string url = "file://" + Application.dataPath + "/screen.png";
+		string url = "file://" + Application.persistentDataPath + "/screen.png";
 		Assert.Equal(new[]
 		{
 			"[BBSharePlugin] Twitter text: message=\"Message from BBSharePlugin to Twitter\"",
@@ -110,7 +110,7 @@ public class PlatformTests : SceneTest
 			"[BBSharePlugin] BBM file: url=\"" + url + "\"",
 			"[BBSharePlugin] Toast: message=\"Achievement unlocked\" position=2",
 		}, log);
-		Assert.True(System.IO.File.Exists(Application.dataPath + "/screen.png"));
+		Assert.True(System.IO.File.Exists(Application.persistentDataPath + "/screen.png"));
 	}
 
 	[Fact]

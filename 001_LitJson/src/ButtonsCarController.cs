@@ -29,16 +29,16 @@ public class ButtonsCarController : CarController
 		else if(!buttons.Left && !buttons.Right)
 		{
 
-			// With no button held, steering drifts back toward centre at 1 unit per second; the
-			// 0.001 band snaps it to exactly 0 so it cannot overshoot back and forth around
-			// centre.
+			// With no button held, steering drifts back toward centre at 1 unit per second and
+			// stops at 0, so it cannot overshoot back and forth around centre; the 0.001 band
+			// snaps it to exactly 0.
 			if(steer > 0.001f)
 			{
-				stearValueChange -= Time.deltaTime;
+				stearValueChange = Mathf.Clamp(stearValueChange - Time.deltaTime, 0.0f, 1.0f);
 			}
 			else if(steer < -0.001f)
 			{
-				stearValueChange += Time.deltaTime;
+				stearValueChange = Mathf.Clamp(stearValueChange + Time.deltaTime, -1.0f, 0.0f);
 			}
 			else
 			{

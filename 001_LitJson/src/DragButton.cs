@@ -36,6 +36,7 @@ public class DragButton : MultiTouchable
     // starts dragging
 	public override void OnTouchDown(Vector2 touchPosition)
 	{		
+		StopAllCoroutines(); // a new drag ends the return animation of the last release
 		// The z term places the sample plane at the object's depth relative to the camera, so the
 		// world x matches the panel under the finger. It reads the mouse position, not the touch
 		// argument.
@@ -54,8 +55,7 @@ public class DragButton : MultiTouchable
 	public override void OnTouchUp()
 	{
         phase = TouchPhase.Ended;
-		// Each release starts a new coroutine and earlier ones are not stopped, so quick repeated
-		// drags can have several animations writing the position.
+		// Each release starts a new coroutine; the next touch down stops it.
 		StartCoroutine(AnimateWindow(trans.position, startPosition, trans, 1f));
 	}
 

@@ -89,7 +89,7 @@ public class bbgui : MonoBehaviour
 	IEnumerator CaptureScreenshot(ScreenshotTarget target)
 	{
 		// Make sure the screenshot file is deleted before we take another screenshot
-		string path = Application.dataPath + "/screen.png";
+		string path = Application.persistentDataPath + "/screen.png";
 		System.IO.File.Delete(path);
 		
 		// Request the screenshot
