@@ -36,8 +36,8 @@ namespace MIVEFEN.LitJson
             {
                 w.WriteObjectStart();
                 // Floats are widened to double, so 0.1f is written as 0.100000001490116.
-                w.WriteProperty("x", (double)v.x);
-                w.WriteProperty("y", (double)v.y);
+                w.WriteProperty("x", v.x);
+                w.WriteProperty("y", v.y);
                 w.WriteObjectEnd();
             };
 
@@ -48,9 +48,9 @@ namespace MIVEFEN.LitJson
             System.Action<Vector3, JsonWriter> writeVector3 = (v, w) =>
             {
                 w.WriteObjectStart();
-                w.WriteProperty("x", (double)v.x);
-                w.WriteProperty("y", (double)v.y);
-                w.WriteProperty("z", (double)v.z);
+                w.WriteProperty("x", v.x);
+                w.WriteProperty("y", v.y);
+                w.WriteProperty("z", v.z);
                 w.WriteObjectEnd();
             };
 
@@ -59,10 +59,10 @@ namespace MIVEFEN.LitJson
             JsonMapper.RegisterExporter<Vector4>((v, w) =>
             {
                 w.WriteObjectStart();
-                w.WriteProperty("x", (double)v.x);
-                w.WriteProperty("y", (double)v.y);
-                w.WriteProperty("z", (double)v.z);
-                w.WriteProperty("w", (double)v.w);
+                w.WriteProperty("x", v.x);
+                w.WriteProperty("y", v.y);
+                w.WriteProperty("z", v.z);
+                w.WriteProperty("w", v.w);
                 w.WriteObjectEnd();
             });
 
@@ -70,20 +70,20 @@ namespace MIVEFEN.LitJson
             JsonMapper.RegisterExporter<Quaternion>((v, w) =>
             {
                 w.WriteObjectStart();
-                w.WriteProperty("x", (double)v.x);
-                w.WriteProperty("y", (double)v.y);
-                w.WriteProperty("z", (double)v.z);
-                w.WriteProperty("w", (double)v.w);
+                w.WriteProperty("x", v.x);
+                w.WriteProperty("y", v.y);
+                w.WriteProperty("z", v.z);
+                w.WriteProperty("w", v.w);
                 w.WriteObjectEnd();
             });
 
             JsonMapper.RegisterExporter<Color>((v, w) =>
             {
                 w.WriteObjectStart();
-                w.WriteProperty("r", (double)v.r);
-                w.WriteProperty("g", (double)v.g);
-                w.WriteProperty("b", (double)v.b);
-                w.WriteProperty("a", (double)v.a);
+                w.WriteProperty("r", v.r);
+                w.WriteProperty("g", v.g);
+                w.WriteProperty("b", v.b);
+                w.WriteProperty("a", v.a);
                 w.WriteObjectEnd();
             });
 
@@ -92,10 +92,10 @@ namespace MIVEFEN.LitJson
             JsonMapper.RegisterExporter<Color32>((v, w) =>
             {
                 w.WriteObjectStart();
-                w.WriteProperty("r", (long)v.r);
-                w.WriteProperty("g", (long)v.g);
-                w.WriteProperty("b", (long)v.b);
-                w.WriteProperty("a", (long)v.a);
+                w.WriteProperty("r", v.r);
+                w.WriteProperty("g", v.g);
+                w.WriteProperty("b", v.b);
+                w.WriteProperty("a", v.a);
                 w.WriteObjectEnd();
             });
 
@@ -113,20 +113,20 @@ namespace MIVEFEN.LitJson
             JsonMapper.RegisterExporter<Rect>((v, w) =>
             {
                 w.WriteObjectStart();
-                w.WriteProperty("x", (double)v.x);
-                w.WriteProperty("y", (double)v.y);
-                w.WriteProperty("width", (double)v.width);
-                w.WriteProperty("height", (double)v.height);
+                w.WriteProperty("x", v.x);
+                w.WriteProperty("y", v.y);
+                w.WriteProperty("width", v.width);
+                w.WriteProperty("height", v.height);
                 w.WriteObjectEnd();
             });
 
             JsonMapper.RegisterExporter<RectOffset>((v, w) =>
             {
                 w.WriteObjectStart();
-                w.WriteProperty("top", (long)v.top);
-                w.WriteProperty("left", (long)v.left);
-                w.WriteProperty("bottom", (long)v.bottom);
-                w.WriteProperty("right", (long)v.right);
+                w.WriteProperty("top", v.top);
+                w.WriteProperty("left", v.left);
+                w.WriteProperty("bottom", v.bottom);
+                w.WriteProperty("right", v.right);
                 w.WriteObjectEnd();
             });
         }
