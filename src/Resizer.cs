@@ -12,7 +12,7 @@ public class Resizer : MonoBehaviour {
 			Vector3 scale = transform.localScale;
 			float currScale = percentage/100;
 
-			if(axis == 0)
+			if(axis == Axisy.all)
 				scale = new Vector3(scale.x*currScale, scale.y*currScale, scale.z*currScale);
 
 			else if(axis == Axisy.horizontal)

@@ -16,7 +16,7 @@ public class UIFloater11Olny : MonoBehaviour {
 
     private void FloatToScreenSpace()
     {
-        int side = (int)this.side == 0 ? 0 : Screen.width;
+        int side = this.side == UIFloatSide.Left ? 0 : Screen.width;
         Vector3 pos = transform.position;
 
         pos.x = Camera.main.ScreenToWorldPoint(new Vector3(side, 0, 0)).x;
