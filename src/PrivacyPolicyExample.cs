@@ -4,7 +4,7 @@ using MIVEFEN.Other.Info;
 
 public class PrivacyPolicyExample : MonoBehaviour
 {
-    private bool brik;
+    private bool policyClosed;
 
     private void Awake()
     {
@@ -16,7 +16,7 @@ public class PrivacyPolicyExample : MonoBehaviour
     private IEnumerator Start()
     {
         // Start finishes only after the consent dialog reports closed.
-        while(!brik)
+        while(!policyClosed)
         {
             yield return null;
         }
@@ -31,6 +31,6 @@ public class PrivacyPolicyExample : MonoBehaviour
     {
         // Unsubscribes at once so later closes do not reach this handler.
         PrivacyPolicy.onClosed -= OnClose;
-        brik = true;
+        policyClosed = true;
     }
 }

@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 
 public class Test : MonoBehaviour
 {
-    private bool brik;
+    private bool policyClosed;
 
     private void Awake()
     {
@@ -17,7 +17,7 @@ public class Test : MonoBehaviour
     private IEnumerator Start()
     {
         // Start finishes only after the consent dialog reports closed.
-        while (!brik)
+        while (!policyClosed)
         {
             yield return null;
         }  
@@ -30,6 +30,6 @@ public class Test : MonoBehaviour
 
     private void OnClose(bool b)
     {
-        brik = true;
+        policyClosed = true;
     }
 }
